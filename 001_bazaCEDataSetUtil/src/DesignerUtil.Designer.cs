@@ -1,0 +1,37 @@
+namespace bazaCEDataSetUtil {
+    using System;
+    
+    
+		public class DesignerUtil
+		{
+			//--> Determine design time or not.
+			public static bool IsDesignTime()
+			{
+				System.Reflection.Assembly entryAssembly = typeof(int).Assembly;
+				if (entryAssembly != null)
+				{
+					if (entryAssembly.FullName.ToUpper().EndsWith("B77A5C561934E089"))
+					{
+						return true;
+					}
+				}
+
+				return false;
+			}
+
+			//--> Determine run time or not.
+			public static bool IsRunTime()
+			{
+				System.Reflection.Assembly entryAssembly = typeof(int).Assembly;
+				if (entryAssembly != null)
+				{
+					if (entryAssembly.FullName.ToUpper().EndsWith("969DB8053D3322AC"))
+					{
+						return true;
+					}
+				}
+
+				return false;
+			}
+		}
+}
