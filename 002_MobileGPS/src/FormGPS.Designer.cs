@@ -54,7 +54,7 @@ namespace MobileGPS
             // 
             this.buttonPort.Location = new System.Drawing.Point(111, 5);
             this.buttonPort.Name = "buttonPort";
-            this.buttonPort.Size = new System.Drawing.Size(72, 20);
+            this.buttonPort.Size = new System.Drawing.Size(72, 22);
             this.buttonPort.TabIndex = 1;
             this.buttonPort.Text = "Open";
             this.buttonPort.Click += new System.EventHandler(this.buttonPort_Click);
@@ -73,7 +73,7 @@ namespace MobileGPS
             this.buttonReadGps.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.buttonReadGps.Location = new System.Drawing.Point(0, 160);
             this.buttonReadGps.Name = "buttonReadGps";
-            this.buttonReadGps.Size = new System.Drawing.Size(240, 20);
+            this.buttonReadGps.Size = new System.Drawing.Size(240, 22);
             this.buttonReadGps.TabIndex = 3;
             this.buttonReadGps.Text = "Read 1 Line of GPS Data";
             this.buttonReadGps.Click += new System.EventHandler(this.buttonReadGps_Click);
