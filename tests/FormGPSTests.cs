@@ -67,6 +67,11 @@ namespace Tests
 			return form.Controls[name];
 		}
 
+		void Press(string name)
+		{
+			((Button)Find(name)).PerformClick();
+		}
+
 		bool PortIsOpen()
 		{
 			var port = typeof(FormGPS).GetField("serialPort1", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -77,13 +82,13 @@ namespace Tests
 		{
 			var combo = (ComboBox)Find("comboBoxPort");
 			combo.SelectedIndex = combo.Items.IndexOf(Receiver.Port);
-			((Button)Find("buttonPort")).PerformClick();
+			Press("buttonPort");
 		}
 
 		string Read(string sentence)
 		{
 			receiver.Send(sentence);
-			((Button)Find("buttonReadGps")).PerformClick();
+			Press("buttonReadGps");
 			return Find("statusBar1").Text;
 		}
 
@@ -96,7 +101,7 @@ namespace Tests
 		[Fact]
 		public void OpenOpensTheChosenPortAt4800()
 		{
-			((Button)Find("buttonPort")).PerformClick();
+			Press("buttonPort");
 			Assert.Equal("Open", Find("buttonPort").Text);
 			Assert.False(PortIsOpen());
 
@@ -109,7 +114,7 @@ namespace Tests
 		[Fact]
 		public void ReadLogsEachSentenceAndShowsThePosition()
 		{
-			((Button)Find("buttonReadGps")).PerformClick();
+			Press("buttonReadGps");
 			Assert.Equal("", Find("textBox1").Text);
 
 			Open();
@@ -124,7 +129,7 @@ namespace Tests
 		public void CloseClosesThePort()
 		{
 			Open();
-			((Button)Find("buttonPort")).PerformClick();
+			Press("buttonPort");
 			Assert.False(PortIsOpen());
 			Assert.Equal("Open", Find("buttonPort").Text);
 		}
