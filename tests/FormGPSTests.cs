@@ -105,6 +105,12 @@ namespace Tests
 			Assert.Equal("Open", Find("buttonPort").Text);
 			Assert.False(PortIsOpen());
 
+			var combo = (ComboBox)Find("comboBoxPort");
+			combo.SelectedIndex = combo.Items.Add("/dev/ttyUSB9");
+			Press("buttonPort");
+			Assert.False(PortIsOpen());
+			Assert.Equal("Open", Find("buttonPort").Text);
+
 			Open();
 			Assert.True(PortIsOpen());
 			Assert.Equal("Close", Find("buttonPort").Text);
@@ -122,7 +128,16 @@ namespace Tests
 			Assert.Equal("Lat: S3751.65; Lon: E14507.36", Read(Rmc));
 			Assert.Equal("Lat: S3751.65; Lon: E14507.36", Read(NoFix));
 			Assert.Equal("Lat: S3751.65; Lon: E14507.36", Read(Gsv));
-			Assert.Equal(Gga + "\r\n" + Rmc + "\r\n" + NoFix + "\r\n" + Gsv + "\r\n", Find("textBox1").Text);
+			string log = Gga + "\r\n" + Rmc + "\r\n" + NoFix + "\r\n" + Gsv + "\r\n";
+			Assert.Equal(log, Find("textBox1").Text);
+
+			// A line that comes after the read timeout is left for the next read.
+			new Thread(() => { Thread.Sleep(4000); receiver.Send(Gga); }).Start();
+			Press("buttonReadGps");
+			Assert.Equal(log, Find("textBox1").Text);
+			Thread.Sleep(3000);
+			Press("buttonReadGps");
+			Assert.Equal(log + Gga + "\r\n", Find("textBox1").Text);
 		}
 
 		[Fact]

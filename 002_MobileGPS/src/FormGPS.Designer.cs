@@ -78,6 +78,10 @@ namespace MobileGPS
             this.buttonReadGps.Text = "Read 1 Line of GPS Data";
             this.buttonReadGps.Click += new System.EventHandler(this.buttonReadGps_Click);
             // 
+            // serialPort1
+            // 
+            this.serialPort1.ReadTimeout = 2000;
+            // 
             // statusBar1
             // 
             this.statusBar1.Location = new System.Drawing.Point(0, 138);

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
 
@@ -45,7 +46,15 @@ namespace MobileGPS
                     serialPort1.PortName = comboBoxPort.Items[portSelect].ToString();
                     if (!serialPort1.IsOpen)
                     {
-                        serialPort1.Open();
+                        try
+                        {
+                            serialPort1.Open();
+                        }
+                        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                        {
+                            // A port that another program holds or that was removed stays closed.
+                            statusBar1.Text = ex.Message;
+                        }
                         string buadChoice = "4800";
                         serialPort1.BaudRate = Convert.ToInt32(buadChoice);
 
@@ -83,11 +92,18 @@ namespace MobileGPS
 		{
             if (serialPort1.IsOpen)
             {
-                // ReadLine blocks until a full line arrives and drops its terminator; "\n" keeps
-                // one sentence per log row.
-                gpsLine = serialPort1.ReadLine() + "\n";
-                textBox1.Text += gpsLine;
-                extractCoordinates(gpsLine);
+                // ReadLine waits up to the port's ReadTimeout for a full line and drops its
+                // terminator; "\n" keeps one sentence per log row.
+                try
+                {
+                    gpsLine = serialPort1.ReadLine() + "\n";
+                    textBox1.Text += gpsLine;
+                    extractCoordinates(gpsLine);
+                }
+                catch (TimeoutException ex)
+                {
+                    statusBar1.Text = ex.Message;
+                }
             }
 		}
 
