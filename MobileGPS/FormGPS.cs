@@ -55,8 +55,7 @@ namespace MobileGPS
                             // A port that another program holds or that was removed stays closed.
                             statusBar1.Text = ex.Message;
                         }
-                        string buadChoice = "4800";
-                        serialPort1.BaudRate = Convert.ToInt32(buadChoice);
+                        serialPort1.BaudRate = 4800;
 
                         if (serialPort1.IsOpen)
                         {
