@@ -7,10 +7,10 @@ namespace bazaCEDataSetUtil {
 			//--> Determine design time or not.
 			public static bool IsDesignTime()
 			{
-				System.Reflection.Assembly entryAssembly = typeof(int).Assembly;
-				if (entryAssembly != null)
+				System.Reflection.Assembly coreAssembly = typeof(int).Assembly;
+				if (coreAssembly != null)
 				{
-					if (entryAssembly.FullName.ToUpper().EndsWith("B77A5C561934E089"))
+					if (coreAssembly.FullName.ToUpper().EndsWith("B77A5C561934E089"))
 					{
 						return true;
 					}
@@ -22,10 +22,10 @@ namespace bazaCEDataSetUtil {
 			//--> Determine run time or not.
 			public static bool IsRunTime()
 			{
-				System.Reflection.Assembly entryAssembly = typeof(int).Assembly;
-				if (entryAssembly != null)
+				System.Reflection.Assembly coreAssembly = typeof(int).Assembly;
+				if (coreAssembly != null)
 				{
-					if (entryAssembly.FullName.ToUpper().EndsWith("969DB8053D3322AC"))
+					if (coreAssembly.FullName.ToUpper().EndsWith("969DB8053D3322AC"))
 					{
 						return true;
 					}
